@@ -4,7 +4,7 @@ namespace System.Runtime.CompilerServices
     ///     Reserved to be used by the compiler for tracking metadata.
     ///     This class should not be used by developers in source code.
     /// </summary>
-    public class IsExternalInit
+    public partial class IsExternalInit
     {
     }
 }

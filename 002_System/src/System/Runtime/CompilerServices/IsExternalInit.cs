@@ -3,7 +3,7 @@ namespace System.Runtime.CompilerServices
     /// <summary>
     /// Init-only setters need this exact name and namespace; netstandard2.1 lacks it.
     /// </summary>
-    public class IsExternalInit
+    public partial class IsExternalInit
     {
     }
 }

@@ -7,7 +7,7 @@ namespace System.Runtime.CompilerServices
     /// This class should not be used by developers in source code.
     /// See https://devblogs.microsoft.com/dotnet/c-9-0-on-the-record/
     /// </summary>
-    public class IsExternalInit
+    public partial class IsExternalInit
     {
     }
 }
