@@ -1,13 +1,3 @@
-namespace Microsoft.CodeAnalysis
-{
-    /// <summary>
-    /// Indicates that the specified symbol was synthesized by the compiler.
-    /// </summary>
-    internal sealed class EmbeddedAttribute : System.Attribute
-    {
-    }
-}
-
 namespace System.Runtime.CompilerServices
 {
     /// <summary>
